@@ -1,0 +1,1 @@
+CREATE TABLE Contatos (id INTEGER PRIMARY KEY, nome TEXT, email TEXT, idade INTEGER NOT NULL);
