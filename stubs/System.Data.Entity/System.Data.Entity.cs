@@ -113,7 +113,6 @@ namespace System.Data.Objects.DataClasses {
         protected void ReportPropertyChanged(string property) {
             Modified = true;
         }
-
     }
 
     public class EdmEntityTypeAttribute : Attribute {
